@@ -1,0 +1,8 @@
+using MessageBus;
+
+namespace DeviceCommunication.Messages.CommandResults;
+
+public class StopDevicePollingResult : Message
+{
+    
+}

@@ -1,0 +1,8 @@
+using MessageBus;
+
+namespace DeviceCommunication.Messages.Commands;
+
+public sealed class ResumeDevicePollingCommand : Command
+{
+
+}

@@ -1,0 +1,29 @@
+using MessageBus;
+
+namespace DeviceCommunication.Messages.Events;
+
+public sealed class DeviceConnectionLostEvent : Event
+{
+    public DeviceConnectionLostEvent(string errorMessage, string errorTitle, string ipAddress, string port, 
+        string login, string password)
+    {
+        ErrorMessage = errorMessage;
+        IpAddress = ipAddress;
+        Port = port;
+        Login = login;
+        Password = password;
+        ErrorTitle = errorTitle;
+    }
+
+    public string IpAddress { get; }
+
+    public string Port { get; }
+
+    public string Login { get; }
+
+    public string Password { get; }
+
+    public string ErrorTitle { get; }
+
+    public string ErrorMessage { get; }
+}

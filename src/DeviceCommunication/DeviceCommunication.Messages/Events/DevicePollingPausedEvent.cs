@@ -1,0 +1,22 @@
+using MessageBus;
+
+namespace DeviceCommunication.Messages.Events;
+
+public sealed class DevicePollingPausedEvent : Event
+{
+    public DevicePollingPausedEvent(string ipAddress, string port, string login, string password)
+    {
+        IpAddress = ipAddress;
+        Port = port;
+        Login = login;
+        Password = password;
+    }
+
+    public string IpAddress { get; }
+
+    public string Port { get; }
+
+    public string Login { get; }
+
+    public string Password { get; }
+}
