@@ -1,0 +1,6 @@
+namespace MessageBus;
+
+public interface IMessageChannel<TMessage> where TMessage : Message
+{
+    Task Send(TMessage message);
+}

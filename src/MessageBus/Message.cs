@@ -1,0 +1,5 @@
+namespace MessageBus;
+
+public abstract class Message
+{
+}
